@@ -43,6 +43,13 @@ static class Program
 		long instance = 1;
 		bool serviceResult = true;
 
+		// The runtime's service step, with the callout's hooks around it.
+		void ExecuteService()
+		{
+			Show("ExecuteService_Start", context.ExecuteService_Start(ref service));
+			Show("ExecuteService_End", context.ExecuteService_End(ref service));
+		}
+
 		Show("Constructor_Start", context.Constructor_Start(ref items));
 		context.AddViewInfo_Start(ref items); Show("AddViewInfo_Start");
 		context.AddViewInfo_After_Context(ref items, ref manager, ref smContext); Show("AddViewInfo_After_Context");
@@ -72,14 +79,12 @@ static class Program
 		Show("PreProcess1", ilbo.PreProcess1());
 		Show("PreProcess1_End", context.PreProcess1_End(ref items));
 		Show("PreProcess2_Start", context.PreProcess2_Start(ref items));
-		Show("ExecuteService_Start", context.ExecuteService_Start(ref service));
-		Show("ExecuteService_End", context.ExecuteService_End(ref service));
+		ExecuteService();
 		Show("PreProcess2_After_ExecuteService", context.PreProcess2_After_ExecuteService(ref items));
 		Show("PreProcess2", ilbo.PreProcess2());
 		Show("PreProcess2_End", context.PreProcess2_End(ref items));
 		Show("PreProcess3_Start", context.PreProcess3_Start(ref items));
-		Show("ExecuteService_Start", context.ExecuteService_Start(ref service));
-		Show("ExecuteService_End", context.ExecuteService_End(ref service));
+		ExecuteService();
 		Show("PreProcess3_After_ExecuteService", context.PreProcess3_After_ExecuteService(ref items));
 		Show("PreProcess3", ilbo.PreProcess3());
 		Show("PreProcess3_End", context.PreProcess3_End(ref items));
@@ -89,8 +94,7 @@ static class Program
 			ref smContext, ref manager, ref message, ref launcher, ref broker), url);
 		Show("PerformTask_Before_ExecuteService", context.PerformTask_Before_ExecuteService(control, eventName, "", out url,
 			ref items, ref smContext, ref manager, ref message, ref launcher, ref broker), url);
-		Show("ExecuteService_Start", context.ExecuteService_Start(ref service));
-		Show("ExecuteService_End", context.ExecuteService_End(ref service));
+		ExecuteService();
 		Show("PerformTask_After_ExecuteService", context.PerformTask_After_ExecuteService(control, eventName, "", out url,
 			ref items, ref smContext, ref manager, ref message, ref launcher, ref broker, ref serviceResult), url);
 		Show("PerformTask", ilbo.PerformTask(control, eventName, "", out url), url);
