@@ -122,9 +122,7 @@ namespace csetmnthce_
 			{
 				// One instance is the neutral answer for a data item, meaning a single
 				// non-repeating value.
-				long GetDataItemInstancesRet = 1;
-
-				return GetDataItemInstancesRet;
+				return 1;
 			}
 			catch (Exception ex)
 			{
@@ -139,12 +137,9 @@ namespace csetmnthce_
 	/// </summary>
 	public bool PreProcess1()
 		{
-			bool PreProcess1Ret = false;
 			try
 			{
-				PreProcess1Ret = true;
-	
-				return PreProcess1Ret;
+				return true;
 			}
 			catch (Exception ex)
 			{
@@ -156,11 +151,9 @@ namespace csetmnthce_
 		
 		public bool PreProcess2()
 		{
-			bool PreProcess2Ret = false;
 			try
 			{
-				PreProcess2Ret = true;
-				return PreProcess2Ret;
+				return true;
 			}
 			catch (Exception ex)
 			{
@@ -172,11 +165,9 @@ namespace csetmnthce_
 
 		public bool PreProcess3()
 		{
-			bool PreProcess3Ret = false;
 			try
 			{
-				PreProcess3Ret = true;
-				return PreProcess3Ret;
+				return true;
 			}
 			catch (Exception ex)
 			{
@@ -558,9 +549,7 @@ namespace csetmnthce_
 		{
 			try
 			{
-				long GetDataItemInstancesRet = 1;
-
-				return GetDataItemInstancesRet;
+				return 1;
 			}
 			catch (Exception ex)
 			{
@@ -574,9 +563,7 @@ namespace csetmnthce_
 		{
 			try
 			{
-				long GetDataItemInstancesRet = 1;
-
-				return GetDataItemInstancesRet;
+				return 1;
 			}
 			catch (Exception ex)
 			{
@@ -590,9 +577,7 @@ namespace csetmnthce_
 		{
 			try
 			{
-				long GetDataItemInstancesRet = 1;
-
-				return GetDataItemInstancesRet;
+				return 1;
 			}
 			catch (Exception ex)
 			{
