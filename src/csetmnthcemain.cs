@@ -1242,8 +1242,8 @@ namespace csetmnthce_
 				// HttpContext.Current is null outside a request thread and Session is null where
 				// session state is off; either case throws here and falls into the empty catch
 				// below.
-				ISessionManager ISessionManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];
-				IMessage IWebMessage = ISessionManager.GetMessageObject();
+				ISessionManager ISManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];
+				IMessage IWebMessage = ISManager.GetMessageObject();
 				// The last argument "5" is passed as given; its meaning belongs to IMessage and is
 				// not settled here.
 				IWebMessage.AddMessage(sErrNumber, sErrMessage, sMethod, string.Empty, "5");
